@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel.DomainServices.EntityFramework;
 using System.ServiceModel.DomainServices.Hosting;
-using System.Data;
+using System.Data.Entity;
 using System.Diagnostics;
 using System.Linq.Expressions;
 using System.ComponentModel.DataAnnotations;
