@@ -54,6 +54,19 @@ namespace System.ServiceModel.DomainServices.Server
     {
         protected ChangeSet ChangeSet { get; private set; }
 
+        public bool Submit(ChangeSet changeSet)
+        {
+            ChangeSet = changeSet;
+            foreach (var entry in changeSet.ChangeSetEntries)
+            {
+                GetType().GetMethod(entry.Operation.ToString() + entry.Entity.GetType().Name)
+                    .Invoke(this, Reflection.BindingFlags.DoNotWrapExceptions, null, new[] { entry.Entity }, null);
+            }
+            return PersistChangeSet();
+        }
+
+        protected abstract bool PersistChangeSet();
+
         public void Dispose()
         {
             Dispose(true);
@@ -81,6 +94,12 @@ namespace System.ServiceModel.DomainServices.EntityFramework
                 }
                 return objectContext;
             }
+        }
+
+        protected override bool PersistChangeSet()
+        {
+            ObjectContext.SaveChanges();
+            return true;
         }
 
         protected override void Dispose(bool disposing)

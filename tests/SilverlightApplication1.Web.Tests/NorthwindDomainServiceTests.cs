@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.ServiceModel.DomainServices.Server;
 using SilverlightApplication1.Web.Models;
 using SilverlightApplication1.Web.Services;
 using Xunit;
@@ -13,6 +14,36 @@ namespace SilverlightApplication1.Web.Tests
         private static string[] Ids(IEnumerable<Customer> customers)
         {
             return customers.Select(c => c.CustomerID).ToArray();
+        }
+
+        private static Customer Stored(string customerID)
+        {
+            using (var service = new NorthwindDomainService())
+            {
+                return service.GetCustomers().AsEnumerable().SingleOrDefault(c => c.CustomerID == customerID);
+            }
+        }
+
+        private static bool Submit(DomainOperation operation, Customer customer, Customer original = null)
+        {
+            using (var service = new NorthwindDomainService())
+            {
+                return service.Submit(new ChangeSet(new[] { new ChangeSetEntry(operation, customer, original) }));
+            }
+        }
+
+        private static Customer NewCo()
+        {
+            var customer = Customer.CreateCustomer("NEWCO", "New Co");
+            customer.Country = "Norway";
+            return customer;
+        }
+
+        private static Customer Alfki(string city)
+        {
+            var customer = Customer.CreateCustomer("ALFKI", "Alfreds Futterkiste");
+            customer.City = city;
+            return customer;
         }
 
         [Fact]
@@ -61,6 +92,44 @@ namespace SilverlightApplication1.Web.Tests
                 Assert.Equal(new[] { 0, 1, 2, 3 }, values.Select(v => v.ID));
                 Assert.Equal(new[] { "Germany", "Mexico", "Sweden", "UK" }, values.Select(v => v.Value).OrderBy(v => v));
             }
+        }
+
+        [Fact]
+        public void SubmittedInsertIsStored()
+        {
+            try
+            {
+                Assert.True(Submit(DomainOperation.Insert, NewCo()));
+                Assert.Equal("Norway", Stored("NEWCO").Country);
+            }
+            finally
+            {
+                Submit(DomainOperation.Delete, NewCo());
+            }
+        }
+
+        [Fact]
+        public void SubmittedUpdateStoresOnlyTheChangedValues()
+        {
+            try
+            {
+                Assert.True(Submit(DomainOperation.Update, Alfki("Hamburg"), Alfki("Berlin")));
+                var stored = Stored("ALFKI");
+                Assert.Equal("Hamburg", stored.City);
+                Assert.Equal("Maria Anders", stored.ContactName);
+            }
+            finally
+            {
+                Submit(DomainOperation.Update, Alfki("Berlin"), Alfki("Hamburg"));
+            }
+        }
+
+        [Fact]
+        public void SubmittedDeleteRemovesTheCustomer()
+        {
+            Submit(DomainOperation.Insert, NewCo());
+            Assert.True(Submit(DomainOperation.Delete, NewCo()));
+            Assert.Null(Stored("NEWCO"));
         }
     }
 }
